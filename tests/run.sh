@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds bc2_fov, runs it under Xvfb (1920x1080) with the answers piped in, and checks what it prints and writes.
+cd "$(dirname "$0")/.." || exit 1
+dotnet build src/bc2_fov -nologo -v q || exit 1
+exe=src/bc2_fov/bin/Debug/net48/bc2_fov.exe
+pass=0; fail=0
+
+# run HOME ANSWERS [COMMAND]: the program (or COMMAND) with that HOME and the answers piped in; sets out and rc
+run() { out=$(printf "$2" | HOME=$1 xvfb-run -a -s "-screen 0 1920x1080x24" bash -c "${3:-mono $exe}" 2>&1); rc=$?; }
+# check NAME TEST...: counts TEST's result under NAME
+check() { if "${@:2}"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; echo "$out"; fi; }
+has() { grep -qF -- "$1" <<< "$out"; }
+
+# Calculate: the resolution, vFov for the desired Fov, and Bye for an answer other than y or i
+run "$(mktemp -d)" '100\nn\n'
+check "calculate: resolution" has "1920 * 1080"
+check "calculate: vFov of 100" has "vFov: 68"
+check "calculate: bye" has "/ Bye"
+run "$(mktemp -d)" 'abc\nn\n'
+check "calculate: not a number falls back to 90" has "vFov: 59"
+
+echo "$pass passed, $fail failed"
+[ "$fail" -eq 0 ]
