@@ -7,17 +7,23 @@ pass=0; fail=0
 
 # run HOME ANSWERS [COMMAND]: the program (or COMMAND) with that HOME and the answers piped in; sets out and rc
 run() { out=$(printf "$2" | HOME=$1 xvfb-run -a -s "-screen 0 1920x1080x24" bash -c "${3:-mono $exe}" 2>&1); rc=$?; }
-# check NAME TEST...: counts TEST's result under NAME
-check() { if "${@:2}"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; echo "$out"; fi; }
+# check NAME TEST: counts the result of the shell test TEST under NAME
+check() { if eval "$2"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; echo "$out"; fi; }
 has() { grep -qF -- "$1" <<< "$out"; }
 
 # Calculate: the resolution, vFov for the desired Fov, and Bye for an answer other than y or i
 run "$(mktemp -d)" '100\nn\n'
-check "calculate: resolution" has "1920 * 1080"
-check "calculate: vFov of 100" has "vFov: 68"
-check "calculate: bye" has "/ Bye"
+check "calculate: resolution" 'has "1920 * 1080"'
+check "calculate: vFov of 100" 'has "vFov: 68"'
+check "calculate: bye" 'has "/ Bye"'
 run "$(mktemp -d)" 'abc\nn\n'
-check "calculate: not a number falls back to 90" has "vFov: 59"
+check "calculate: not a number falls back to 90" 'has "vFov: 59"'
+
+# Start: in a terminal of 80x24, as a user starts it
+run "$(mktemp -d)" '100\nn\n' "script -qec 'stty cols 80 rows 24; mono $exe' /dev/null"
+check "start: in a terminal" '[ "$rc" -eq 0 ]'
+check "start: resolution in a terminal" 'has "1920 * 1080"'
+check "start: no exception" '! has "Exception"'
 
 echo "$pass passed, $fail failed"
 [ "$fail" -eq 0 ]

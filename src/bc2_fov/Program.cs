@@ -15,7 +15,7 @@ namespace bc2_fov
             string vChoice; const double vRad = 3.141592653589793,vDegree = 180;   // Constants & vars
 
             Console.Title = "Battlefield Bad Company 2 Fov Calculator/Writer - By ExampleAuthor";   // Title
-            Console.SetWindowSize(80, 19);  Console.SetBufferSize(80, 19);   // Console size
+            Console.SetWindowSize(80, 19);  if (Environment.OSVersion.Platform == PlatformID.Win32NT) Console.SetBufferSize(80, 19);   // Console size, buffer on Windows only
             Feher();   // Writeline formating to White
             string vSetTxt = "Ezzel a programmal a BC2 Fov-ot     /   With this program, you can "; Kiir(vSetTxt);   // BC2 Fov txt
             vSetTxt = "tudod kikalkulálni, átírni          /   calculate and overwrite BC2's Fov";    Kiir(vSetTxt);   // BC2 Fov txt
