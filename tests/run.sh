@@ -25,5 +25,16 @@ check "start: in a terminal" '[ "$rc" -eq 0 ]'
 check "start: resolution in a terminal" 'has "1920 * 1080"'
 check "start: no exception" '! has "Exception"'
 
+# Overwrite: each Fov line becomes Fov=N through settings_backup.ini, the other lines stay
+h=$(mktemp -d); mkdir "$h/BFBC2"; printf '[Graphics]\nFov=55\nFullscreen=true\n' > "$h/BFBC2/settings.ini"
+run "$h" '100\ny\n'
+check "overwrite: message" 'has "Fov succesfully overwrited"'
+check "overwrite: file" '[ "$(cat "$h/BFBC2/settings.ini")" = "$(printf "[Graphics]\nFov=68\nFullscreen=true")" ]'
+check "overwrite: no backup left" '[ ! -e "$h/BFBC2/settings_backup.ini" ]'
+h=$(mktemp -d)
+run "$h" '100\ni\n'
+check "overwrite: missing file" 'has "The file does not exists"'
+check "overwrite: missing file not created" '[ ! -e "$h/BFBC2/settings.ini" ]'
+
 echo "$pass passed, $fail failed"
 [ "$fail" -eq 0 ]

@@ -8,9 +8,9 @@ namespace bc2_fov
         public void Fov_overwrite(double vFov)
         {
             string vDocDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);  // Get Doc/User My Doc path
-            string vFilePath = @"\BFBC2\settings.ini";  // filepath
+            string vFilePath = @"/BFBC2/settings.ini";  // filepath
             string vDirPath = vDocDir + vFilePath;   // C/user/My Doc/BFBC2/settings.ini
-            string vTmpPath = @"\BFBC2\settings_backup.ini";   // Temp path
+            string vTmpPath = @"/BFBC2/settings_backup.ini";   // Temp path
             string vDirTemp = vDocDir + vTmpPath;  // Temp dir path
 
             if (File.Exists(vDirPath))   // If the file exist
