@@ -12,7 +12,7 @@ namespace bc2_fov
         static void Main(string[] args)
         {
             int vStart;   double vGameResX,vGameResY,vFov;     // Variables
-            string vChoice; const double vRad = 3.141592653589793,vDegree = 180;   // Constants & vars
+            string vChoice; const double vRad = Math.PI,vDegree = 180;   // Constants & vars
 
             Console.Title = "Battlefield Bad Company 2 Fov Calculator/Writer - By ExampleAuthor";   // Title
             Console.SetWindowSize(80, 19);  if (Environment.OSVersion.Platform == PlatformID.Win32NT) Console.SetBufferSize(80, 19);   // Console size, buffer on Windows only
