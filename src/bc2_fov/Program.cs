@@ -31,14 +31,14 @@ namespace bc2_fov
             Console.SetCursorPosition(29, 8);  Feher();   Console.Write("Fov: ");   // Set curspos, Writeline formating to White
             Piros(); vFov = 90;  double vParsed; if (double.TryParse(Console.ReadLine(), out vParsed)) vFov = vParsed;   // Writeline formating to Red, Get desired Fov from user, string2double, default 90
             var vRadian = vFov * vRad / vDegree;   // Milyen radiánban van a Fov /How many radians is the Fov
-            var vFovLog = 2 * Math.Atan(Math.Tan(vRadian / 2) * (vGameResY / vGameResX));   // Calculate vFov setting
-            var vFovLogVCW = vFovLog / vRad * vDegree;   vFovLogVCW = Math.Ceiling(vFovLogVCW);   // Radian to degree, vFovLogVCW = Ceiling(vFovLogVCW)
+            var vVertRadian = 2 * Math.Atan(Math.Tan(vRadian / 2) * (vGameResY / vGameResX));   // Calculate vFov setting
+            var vVertFov = vVertRadian / vRad * vDegree;   vVertFov = Math.Ceiling(vVertFov);   // Radian to degree, vVertFov = Ceiling(vVertFov)
             Console.WriteLine(); Feher();  // 1 new line
 
             vSetTxt = "Kikalkulált függőleges látómező     / Calculated vertical Fov setting:";    Kiir(vSetTxt);   // vFov setting txt
             vSetTxt = "értéke:                             /";    Kiir(vSetTxt);   // vFov setting txt
             Feher();   Console.SetCursorPosition(29, 12);  Console.Write("vFov: ");  // Write formating White, Set cursor pos, vFov txt
-            Piros();   Console.WriteLine(vFovLogVCW); Console.WriteLine();  // Write vFovLogVCW formmating to red, 1 new line
+            Piros();   Console.WriteLine(vVertFov); Console.WriteLine();  // Write vVertFov formmating to red, 1 new line
 
             Feher();  // White writeline
             vSetTxt = "Szeretnéd felülírni a Fovot?        / Do you want to overwrite Fov?";     Kiir(vSetTxt);   // Setting user choice txt
@@ -48,7 +48,7 @@ namespace bc2_fov
             if (vChoice == "y" || vChoice == "i")   // If the user choice == i or y
             {
                 var vFwriter = new WriteFov();   // Create object
-                vFwriter.Fov_overwrite(vFovLogVCW);  // Fov_overwrite
+                vFwriter.Fov_overwrite(vVertFov);  // Fov_overwrite
             }
             else   // else
             {
